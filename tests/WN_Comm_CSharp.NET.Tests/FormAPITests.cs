@@ -106,9 +106,7 @@ namespace WN_Comm_CSharp.NET.Tests
             using (FormAPI form = Start())
             {
                 Click(form, "BtnOpenComm");
-                string box = Click(form, "BtnPing");
-                Assert.Contains("COM", box);
-                Assert.Contains("COM1,115200", box);
+                Assert.Contains("COM1,115200", Click(form, "BtnPing"));
             }
         }
 

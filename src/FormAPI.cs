@@ -9,7 +9,7 @@ namespace WN_Comm_CSharp.NET
     {
         /// <summary>
         /// Null means no link is open. UpdateControls derives every button state from it, and it is
-        /// cleared only when a close returns RET_OK.
+        /// cleared when a close returns RET_OK, or when the form is disposed.
         /// </summary>
         private object comm_handle = null;
 
@@ -303,6 +303,12 @@ namespace WN_Comm_CSharp.NET
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
+            // A link left open when the form closes other than by Exit is closed here.
+            if (disposing && (this.comm_handle != null))
+            {
+                this.wn_comm_wrapper.WN_CloseCommPortW(this.comm_handle);
+                this.comm_handle = null;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

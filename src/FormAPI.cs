@@ -73,7 +73,7 @@ namespace WN_Comm_CSharp.NET
 
             // The selected item text is passed as the port kind and the settings text as its
             // parameters, such as "host:port" for LAN or "port,baud" for COM.
-            ret = this.wn_comm_wrapper.WN_OpenCommPortW(out comm_handle, this.CBCommPort.SelectedItem.ToString(), this.TBCommSettings.Text.ToString());
+            ret = this.wn_comm_wrapper.WN_OpenCommPortW(out comm_handle, this.CBCommPort.SelectedItem.ToString(), this.TBCommSettings.Text);
             if (ret != WN_COMM_RET.RET_OK)
             {
                 this.wn_comm_wrapper.WN_GetLastErrorMessageW(out last_error_msg, 1000);
@@ -224,7 +224,7 @@ namespace WN_Comm_CSharp.NET
                
             // The call returns only when the transfer ends, and TransferCallback moves the bar
             // meanwhile.
-            ret = this.wn_comm_wrapper.WN_SendFileW(this.comm_handle, Convert.ToString(this.TBSrcFile.Text), Convert.ToString(this.TBDestPath.Text), true, new WN_FileTransferProgressProc(this.TransferCallback));
+            ret = this.wn_comm_wrapper.WN_SendFileW(this.comm_handle, this.TBSrcFile.Text, this.TBDestPath.Text, true, new WN_FileTransferProgressProc(this.TransferCallback));
 
             // Hidden whether the transfer succeeded or failed.
             this.PBFileTransfer.Visible = false;

@@ -88,39 +88,26 @@ namespace WN_Comm_CSharp.NET
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void BtnCloseComm_Click(object sender, EventArgs e)
-
         {
-
             WN_COMM_RET ret;
-
             string last_error_msg = "";
 
-
-
             // Nothing is open, so there is nothing to close and the controls are unchanged.
-            if (this.comm_handle == null) 
+            if (this.comm_handle == null)
                 return;
 
-
-
             ret = this.wn_comm_wrapper.WN_CloseCommPortW(this.comm_handle);
-
             if (ret != WN_COMM_RET.RET_OK)
             {
-
                 this.wn_comm_wrapper.WN_GetLastErrorMessageW(out last_error_msg, 1000);
-
                 MessageBox.Show("Close Error" + System.Environment.NewLine + last_error_msg);
-
             }
-
             else
             {
                 // On a failed close the handle is kept, so Close stays enabled and the close can
                 // be retried.
                 this.comm_handle = null;
             }
-            
             this.UpdateControls();
         }
 
@@ -221,7 +208,7 @@ namespace WN_Comm_CSharp.NET
             // Reset so a previous transfer's final position is not shown at the start of this one.
             this.PBFileTransfer.Value = 0;
             this.PBFileTransfer.Visible = true;
-               
+
             // The call returns only when the transfer ends, and TransferCallback moves the bar
             // meanwhile.
             ret = this.wn_comm_wrapper.WN_SendFileW(this.comm_handle, this.TBSrcFile.Text, this.TBDestPath.Text, true, new WN_FileTransferProgressProc(this.TransferCallback));
